@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace ChartTest
+{
+    public partial class App : Application
+    {
+    }
+}
