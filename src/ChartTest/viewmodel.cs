@@ -24,8 +24,8 @@ namespace ChartTest
             using (var br = new BinaryReader(fs))
             {
                 // Each record is 24 bytes: Int64 ticks, a Single, then three Int32 values, read in
-                // this order.
-                for (int i = 0; br.PeekChar() != -1 && i < 100; i++) {
+                // this order; a partial record at the end is not read.
+                for (int i = 0; fs.Length - fs.Position >= 24 && i < 100; i++) {
                     var date = new DateTime(br.ReadInt64());
                     var adjOpen = br.ReadSingle();
                     var low = br.ReadInt32();

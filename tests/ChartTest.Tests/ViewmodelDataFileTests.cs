@@ -31,7 +31,7 @@ public class ViewmodelDataFileTests
     }
 
     [Fact]
-    public void Constructor_HalvesVolume_ReadsAtMost100_AndNeedsTheFile()
+    public void Constructor_HalvesVolume_ReadsAtMost100WholeRecords_AndNeedsTheFile()
     {
         string oldDirectory = Directory.GetCurrentDirectory();
         string directory = Directory.CreateTempSubdirectory().FullName;
@@ -44,7 +44,8 @@ public class ViewmodelDataFileTests
             {
                 for (int i = 0; i < 101; i++)
                 {
-                    writer.Write(new DateTime(2026, 1, 1).AddDays(i).Ticks);
+                    // A time with milliseconds: the first byte is no whole UTF-8 character.
+                    writer.Write(new DateTime(2026, 1, 5, 9, 30, 15, 5).AddDays(i).Ticks);
                     writer.Write(10f);            // adjusted open
                     writer.Write(1);              // low
                     writer.Write(i == 0 ? 5 : 1); // volume
@@ -56,6 +57,9 @@ public class ViewmodelDataFileTests
             Assert.Equal(100, items.Count);
             Assert.Equal((12.0, 8.0, 14.0, 7.0), (items[0].Open, items[0].Close, items[0].High, items[0].Low));
             Assert.Equal((11.0, 9.0), (items[1].Open, items[1].Close));
+
+            using (var stream = File.OpenWrite(FileName)) stream.SetLength(24 + 9); // a partial record
+            Assert.Single(new viewmodel().StockPriceDetails);
         }
         finally
         {
