@@ -20,7 +20,7 @@ namespace ChartTest
             StockPriceDetails = new ObservableCollection<model>();            
             // The relative path resolves against the current working directory, and FileMode.Open
             // throws if the file is missing.
-            using (var fs = new FileStream("Syncfusion chart test data.db", FileMode.Open))
+            using (var fs = new FileStream("Syncfusion chart test data.db", FileMode.Open, FileAccess.Read))
             using (var br = new BinaryReader(fs))
             {
                 // Each record is 24 bytes: Int64 ticks, a Single, then three Int32 values, read in
