@@ -44,7 +44,7 @@ public class ViewmodelDataFileTests
             {
                 for (int i = 0; i < 101; i++)
                 {
-                    // A time with milliseconds: the first byte is no whole UTF-8 character.
+                    // A time with milliseconds: its first bytes decode to more than one UTF-16 char.
                     writer.Write(new DateTime(2026, 1, 5, 9, 30, 15, 5).AddDays(i).Ticks);
                     writer.Write(10f);            // adjusted open
                     writer.Write(1);              // low
