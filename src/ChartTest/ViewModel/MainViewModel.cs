@@ -10,7 +10,6 @@ public class MainViewModel
     {
         // Data is loaded once here; this class raises no change notice, so edit ChartData's items
         // rather than replacing it.
-        Viewmodel view = new Viewmodel();
-        ChartData = view.GetData();
+        ChartData = new Viewmodel().GetData();
     }
 }
